@@ -9,6 +9,7 @@ namespace System.Runtime.CompilerServices
                     AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute : global::System.Attribute
     {
+        public readonly byte[] NullableFlags;
         public NullableAttribute(byte f)
         {
             // A single flag is wrapped in a one-element array so readers get the same shape as
@@ -28,6 +29,7 @@ namespace System.Runtime.CompilerServices
                     AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : global::System.Attribute
     {
+        public readonly byte Flag;
         public NullableContextAttribute(byte f)
         {
             // This flag is the default nullability for members inside the annotated scope.
