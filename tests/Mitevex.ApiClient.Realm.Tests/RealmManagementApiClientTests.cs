@@ -230,9 +230,11 @@ public sealed class RealmManagementApiClientTests : IAsyncLifetime
     {
         var user = await NewUser("ann", "pw");
         var tokens = await SignIn("ann", "pw");
-        Assert.Equal(("ann", user.ToString()), ((await client.GetUserInfoAsync(Realm)).PreferredUsername, (await client.GetUserInfoAsync(Realm)).Sub));
+        var info = await client.GetUserInfoAsync(Realm);
+        Assert.Equal(("ann", user.ToString()), (info.PreferredUsername, info.Sub));
         var renewed = await client.LoginAsync(Realm, null!, null!, null!, null!, null!, null!, null!, tokens.RefreshToken!, null!, null!, null!);
         http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", renewed.AccessToken);
+        Assert.Equal("ann", (await client.GetUserInfoAsync(Realm)).PreferredUsername);
         await client.LogoutAsync(Realm);
         Assert.Equal(401, (await Assert.ThrowsAsync<ApiException>(() => client.GetUserInfoAsync(Realm))).StatusCode);
         Assert.Equal(401, (await Assert.ThrowsAsync<ApiException>(() => SignIn("ann", "wrong"))).StatusCode);
