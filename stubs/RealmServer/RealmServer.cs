@@ -197,18 +197,17 @@ public static class Server
         app.MapPost("certificate", async (HttpContext c) =>
         {
             var file = (await c.Request.ReadFormAsync()).Files["x509File"];
-            X509Certificate2 cert;
-            try
-            {
-                using var bytes = new MemoryStream();
-                await file!.CopyToAsync(bytes);
-                cert = X509CertificateLoader.LoadCertificate(bytes.ToArray());
-            }
-            catch (Exception e) when (e is CryptographicException or NullReferenceException)
-            {
-                return Results.Text("Not an X.509 certificate", statusCode: 400);
-            }
-            return Results.Json(certificates[file.FileName] = new JsonObject
+            X509Certificate2? cert = null;
+            if (file != null)
+                try
+                {
+                    using var bytes = new MemoryStream();
+                    await file.CopyToAsync(bytes);
+                    cert = X509CertificateLoader.LoadCertificate(bytes.ToArray());
+                }
+                catch (CryptographicException) { }
+            if (cert == null) return Results.Text("Not an X.509 certificate", statusCode: 400);
+            return Results.Json(certificates[file!.FileName] = new JsonObject
             {
                 ["fileName"] = file.FileName, ["subject"] = cert.Subject, ["thumbprint"] = cert.Thumbprint, ["notAfter"] = new DateTimeOffset(cert.NotAfter),
             });
