@@ -10,17 +10,17 @@ namespace System.Runtime.CompilerServices
     internal sealed partial class NullableAttribute : global::System.Attribute
     {
         public readonly byte[] NullableFlags;
-        public NullableAttribute(byte f)
+        public NullableAttribute(byte flag)
         {
             // A single flag is wrapped in a one-element array so readers get the same shape as
             // from the array constructor.
-            NullableFlags = new[] { f };
+            NullableFlags = new[] { flag };
         }
-        public NullableAttribute(byte[] f)
+        public NullableAttribute(byte[] flags)
         {
             // The caller's array is stored by reference, not copied. It holds one flag per type
             // component, in order.
-            NullableFlags = f;
+            NullableFlags = flags;
         }
     }
 
@@ -30,10 +30,10 @@ namespace System.Runtime.CompilerServices
     internal sealed partial class NullableContextAttribute : global::System.Attribute
     {
         public readonly byte Flag;
-        public NullableContextAttribute(byte f)
+        public NullableContextAttribute(byte flag)
         {
             // This flag is the default nullability for members inside the annotated scope.
-            Flag = f;
+            Flag = flag;
         }
     }
 }
