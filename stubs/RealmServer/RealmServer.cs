@@ -34,8 +34,9 @@ public static class Server
         IEnumerable<JsonObject> Entities(string realm, string kind) =>
             data.Where(d => d.Key.Kind == kind && (realm == "" || d.Key.Realm == realm)).SelectMany(d => d.Value);
         string Header(HttpContext c) => c.Request.Headers["Fiware-Service"].ToString();
-        (string Realm, string User)? Session(HttpContext c) =>
-            sessions.TryGetValue(c.Request.Headers.Authorization.ToString().Replace("Bearer ", ""), out var s) ? s : null;
+        string Token(HttpContext c) => c.Request.Headers.Authorization.ToString().Replace("Bearer ", "");
+        (string Realm, string User)? Session(HttpContext c) => sessions.TryGetValue(Token(c), out var s) ? s : null;
+        string RealmOf(HttpContext c, string kind) => kind == "roles" ? "" : Header(c);
         JsonObject Stored(JsonObject o, string id, string kind)
         {
             o["id"] = id;
@@ -45,17 +46,16 @@ public static class Server
 
         foreach (var kind in new[] { "groups", "users", "permissions", "policies", "resources", "scopes", "tickets", "roles", "clients" })
         {
-            string Realm(HttpContext c) => kind == "roles" ? "" : Header(c);
             var key = kind == "clients" ? "clientId" : "id";
             app.MapPost(kind, async (HttpContext c) =>
             {
                 var o = (await Body(c.Request))!.AsObject();
                 var id = kind == "clients" ? o["id"]?.ToString() ?? NewId() : NewId();
                 if (kind == "clients") o["secret"] = NewId();
-                Of(Realm(c), kind).Add(Stored(o, id, kind));
+                Of(RealmOf(c, kind), kind).Add(Stored(o, id, kind));
                 return Results.Json(o);
             });
-            app.MapGet(kind, (HttpContext c) => Results.Json(Of(Realm(c), kind).Where(o => Matches(o, c.Request.Query, kind)).Select(o =>
+            app.MapGet(kind, (HttpContext c) => Results.Json(Of(RealmOf(c, kind), kind).Where(o => Matches(o, c.Request.Query, kind)).Select(o =>
             {
                 var shown = o.DeepClone().AsObject();
                 foreach (var part in new[] { "resources", "policies", "scopes" })
@@ -63,10 +63,10 @@ public static class Server
                 return shown;
             })));
             app.MapGet(kind + "/{id}", (HttpContext c, string id) =>
-                Of(Realm(c), kind).Find(o => o[key]?.ToString() == id) is { } o ? Results.Json(o) : Missing(kind, id));
+                Of(RealmOf(c, kind), kind).Find(o => o[key]?.ToString() == id) is { } o ? Results.Json(o) : Missing(kind, id));
             app.MapMethods(kind + "/{id}", new[] { kind == "roles" ? "PATCH" : "PUT" }, async (HttpContext c, string id) =>
             {
-                var list = Of(Realm(c), kind);
+                var list = Of(RealmOf(c, kind), kind);
                 var i = list.FindIndex(o => o[key]?.ToString() == id);
                 if (i < 0) return Missing(kind, id);
                 var o = (await Body(c.Request))!.AsObject();
@@ -75,18 +75,17 @@ public static class Server
                 return Results.Json(o);
             });
             app.MapDelete(kind + "/{id}", (HttpContext c, string id) =>
-                Of(Realm(c), kind).RemoveAll(o => o[key]?.ToString() == id) > 0 ? Results.Ok() : Missing(kind, id));
+                Of(RealmOf(c, kind), kind).RemoveAll(o => o[key]?.ToString() == id) > 0 ? Results.Ok() : Missing(kind, id));
         }
 
         foreach (var (kind, member, add) in new[] { ("groups", "users", "PUT"), ("roles", "users", "PATCH"), ("roles", "groups", "PATCH") })
         {
-            string Realm(HttpContext c) => kind == "roles" ? "" : Header(c);
-            HashSet<string>? Members(HttpContext c, string id) => Entities(Realm(c), kind).Any(o => o["id"]?.ToString() == id)
+            HashSet<string>? Members(HttpContext c, string id) => Entities(RealmOf(c, kind), kind).Any(o => o["id"]?.ToString() == id)
                 ? links.TryGetValue(id + "/" + member, out var set) ? set : links[id + "/" + member] = new HashSet<string>() : null;
-            bool Exists(HttpContext c, string id) => Entities(Realm(c), member).Any(o => o["id"]?.ToString() == id);
+            bool Exists(HttpContext c, string id) => Entities(RealmOf(c, kind), member).Any(o => o["id"]?.ToString() == id);
             var path = kind + "/{id}/" + member;
             app.MapGet(path, (HttpContext c, string id) => Members(c, id) is { } set
-                ? Results.Json(Entities(Realm(c), member).Where(o => set.Contains(o["id"]!.ToString()))) : Missing(kind, id));
+                ? Results.Json(Entities(RealmOf(c, kind), member).Where(o => set.Contains(o["id"]!.ToString()))) : Missing(kind, id));
             app.MapMethods(path + "/{memberId}", new[] { add, "DELETE" }, (HttpContext c, string id, string memberId) =>
             {
                 if (Members(c, id) is not { } set) return Missing(kind, id);
@@ -130,7 +129,7 @@ public static class Server
         });
         app.MapPost("logout", (HttpContext c) =>
         {
-            sessions.Remove(c.Request.Headers.Authorization.ToString().Replace("Bearer ", ""));
+            sessions.Remove(Token(c));
             return Results.Ok();
         });
         app.MapGet("userinfo", (HttpContext c) =>
